@@ -1,0 +1,20 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class ScoreCount : UnityEngine.MonoBehaviour
+{
+	/// <summary>
+	/// Static, so every instance shares one count, and it persists across scene loads.
+	/// </summary>
+	[System.NonSerializedAttribute]
+	public static int gscore;
+
+	static ScoreCount() => global::ScoreCount.gscore = (int) 0;
+
+	public virtual void OnGUI() => UnityEngine.GUI.Label(new UnityEngine.Rect((float) 1050, (float) 10, (float) 100, (float) 200), RuntimeServices.op_Addition("YOLCU SAYISI:", (object) global::ScoreCount.gscore));
+
+	public virtual void Main()
+	{
+	}
+}
