@@ -49,7 +49,7 @@ public class JobTests {
 
 	[Fact]
 	public void PickupsGoAtFrameEndAndTheHudCountsThem() {
-		ScoreCount.gscore = 0;
+		ScoreCount.gscore = 5;
 		new GameObject("HUD").AddComponent<ScoreCount>();
 		var passenger = new GameObject("Passenger");
 		passenger.AddComponent<counter>();

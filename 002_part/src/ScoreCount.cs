@@ -5,12 +5,14 @@ using UnityEngine;
 public class ScoreCount : UnityEngine.MonoBehaviour
 {
 	/// <summary>
-	/// Static, so every instance shares one count, and it persists across scene loads.
+	/// Static, so every instance shares one count; Awake clears it when a scene loads.
 	/// </summary>
 	[System.NonSerializedAttribute]
 	public static int gscore;
 
 	static ScoreCount() => global::ScoreCount.gscore = (int) 0;
+
+	public virtual void Awake() => global::ScoreCount.gscore = (int) 0;
 
 	public virtual void OnGUI() => UnityEngine.GUI.Label(new UnityEngine.Rect((float) 1050, (float) 10, (float) 100, (float) 200), RuntimeServices.op_Addition("YOLCU SAYISI:", (object) global::ScoreCount.gscore));
 
