@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -14,7 +13,7 @@ public class ScoreCount : UnityEngine.MonoBehaviour
 
 	public virtual void Awake() => global::ScoreCount.gscore = (int) 0;
 
-	public virtual void OnGUI() => UnityEngine.GUI.Label(new UnityEngine.Rect((float) 1050, (float) 10, (float) 100, (float) 200), RuntimeServices.op_Addition("YOLCU SAYISI:", (object) global::ScoreCount.gscore));
+	public virtual void OnGUI() => UnityEngine.GUI.Label(new UnityEngine.Rect((float) 1050, (float) 10, (float) 100, (float) 200), "YOLCU SAYISI:" + global::ScoreCount.gscore);
 
 	public virtual void Main()
 	{
