@@ -9,11 +9,11 @@ public class ScoreCount : UnityEngine.MonoBehaviour
 	[System.NonSerializedAttribute]
 	public static int gscore;
 
-	static ScoreCount() => global::ScoreCount.gscore = (int) 0;
+	static ScoreCount() => global::ScoreCount.gscore = 0;
 
-	public virtual void Awake() => global::ScoreCount.gscore = (int) 0;
+	public virtual void Awake() => global::ScoreCount.gscore = 0;
 
-	public virtual void OnGUI() => UnityEngine.GUI.Label(new UnityEngine.Rect((float) 1050, (float) 10, (float) 100, (float) 200), "YOLCU SAYISI:" + global::ScoreCount.gscore);
+	public virtual void OnGUI() => UnityEngine.GUI.Label(new UnityEngine.Rect(1050, 10, 100, 200), "YOLCU SAYISI:" + global::ScoreCount.gscore);
 
 	public virtual void Main()
 	{

@@ -12,10 +12,10 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
 
 	public SmoothFollow()
 	{
-		this.distance = (float) 10;
-		this.height = (float) 5;
-		this.heightDamping = (float) 2;
-		this.rotationDamping = (float) 3;
+		this.distance = 10;
+		this.height = 5;
+		this.heightDamping = 2;
+		this.rotationDamping = 3;
 	}
 
 	public virtual void LateUpdate()
@@ -30,7 +30,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
 		currentRotationAngle = UnityEngine.Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, this.rotationDamping * UnityEngine.Time.deltaTime);
 		currentHeight = UnityEngine.Mathf.Lerp(currentHeight, wantedHeight, this.heightDamping * UnityEngine.Time.deltaTime);
 		// Only yaw is used, so the target's pitch and roll never tilt the offset.
-		UnityEngine.Quaternion currentRotation = UnityEngine.Quaternion.Euler((float) 0, currentRotationAngle, (float) 0);
+		UnityEngine.Quaternion currentRotation = UnityEngine.Quaternion.Euler(0, currentRotationAngle, 0);
 		this.transform.position = this.target.position;
 		this.transform.position -= currentRotation * UnityEngine.Vector3.forward * this.distance;
 		UnityEngine.Vector3 position = this.transform.position;

@@ -6,7 +6,7 @@ public class TimedObjectDestructor : UnityEngine.MonoBehaviour
 	public float timeOut;
 	public bool detachChildren;
 
-	public TimedObjectDestructor() => this.timeOut = (float) 1;
+	public TimedObjectDestructor() => this.timeOut = 1;
 
 	/// <summary>
 	/// The delay is fixed when Awake runs; later timeOut changes never reschedule it.

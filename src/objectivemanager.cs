@@ -19,14 +19,14 @@ public class objectivemanager : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		if (!this.finished) return;
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float) 500, (float) 250, (float) 300, (float) 150), this.line);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((float) 500, (float) 75, (float) 300, (float) 200), this.line2);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 250, 300, 150), this.line);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 75, 300, 200), this.line2);
 		// The skin is set after the textures, which ignore it, so it styles only the controls.
 		UnityEngine.GUI.skin = this.mySkin;
-		UnityEngine.GUI.Label(new UnityEngine.Rect((float) 550, (float) 320, (float) 100, (float) 200), string.Empty);
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) 570, (float) 425, (float) 50, (float) 100), "Hayır")) UnityEngine.Application.Quit();
+		UnityEngine.GUI.Label(new UnityEngine.Rect(550, 320, 100, 200), string.Empty);
+		if (UnityEngine.GUI.Button(new UnityEngine.Rect(570, 425, 50, 100), "Hayır")) UnityEngine.Application.Quit();
 		// Reloads the scene named "sprinter", which must be in the build settings.
-		if (UnityEngine.GUI.Button(new UnityEngine.Rect((float) 670, (float) 425, (float) 50, (float) 100), "Evet")) UnityEngine.Application.LoadLevel("sprinter");
+		if (UnityEngine.GUI.Button(new UnityEngine.Rect(670, 425, 50, 100), "Evet")) UnityEngine.Application.LoadLevel("sprinter");
 	}
 
 	public virtual void Main()
